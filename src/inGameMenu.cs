@@ -1,0 +1,157 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Pause or finish overlay; while this object exists the motorcycle is frozen and the on-screen
+/// controls are hidden, and every button restores them before destroying it.
+/// </summary>
+[Serializable]
+public class inGameMenu : MonoBehaviour
+{
+	public GameObject mainMenu;
+
+	public GameObject resumeOrNextLevel;
+
+	public GameObject restart;
+
+	public GameObject arrowLeftRight;
+
+	public GameObject arrowUpDown;
+
+	public GameObject scooter;
+
+	public Texture2D resumeTexture;
+
+	public virtual void Start()
+	{
+		// The scene object names must match exactly, or Find returns null and the lines below
+		// throw.
+		this.arrowLeftRight = GameObject.Find("Left(Right");
+		this.arrowUpDown = GameObject.Find("throttle_brake");
+		this.arrowLeftRight.transform.active = false;
+		this.arrowUpDown.transform.active = false;
+		this.scooter = GameObject.Find("Motorcycle");
+		// A kinematic rigidbody ignores physics, so the bike stays still while the menu is up.
+		this.scooter.rigidbody.isKinematic = true;
+		GUITexture component = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
+		// A texture other than resumeTexture means this is the finish menu. The level counter only
+		// advances when it does not already exceed the loaded scene index, so replaying an earlier
+		// level unlocks nothing new.
+		if (component.texture != this.resumeTexture && PlayerPrefs.GetInt("currentLevel") <= Application.loadedLevel)
+		{
+			MonoBehaviour.print(PlayerPrefs.GetInt("currentLevel"));
+			// Example: on scene 3 with currentLevel 3, finishing stores 4.
+			PlayerPrefs.SetInt("currentLevel", PlayerPrefs.GetInt("currentLevel") + 1);
+			MonoBehaviour.print(PlayerPrefs.GetInt("currentLevel"));
+		}
+	}
+
+	public virtual void Update()
+	{
+		// Touch platforms read the first touch only on the frame it begins; all others use the
+		// left mouse button.
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
+		{
+			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
+			{
+				GUITexture component = (GUITexture)this.mainMenu.GetComponent(typeof(GUITexture));
+				if (component.HitTest((Vector3)Input.GetTouch(0).position))
+				{
+					this.arrowLeftRight.transform.active = true;
+					this.arrowUpDown.transform.active = true;
+					this.scooter.rigidbody.isKinematic = false;
+					// Controls and physics are re-enabled before Destroy, because once this object
+					// is gone nothing else here turns them back on.
+					UnityEngine.Object.Destroy(this.gameObject);
+					Application.LoadLevel("menu");
+				}
+				GUITexture component2 = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
+				if (component2.HitTest((Vector3)Input.GetTouch(0).position))
+				{
+					// The same button acts as resume or next level depending on the texture it
+					// currently shows.
+					if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).texture == this.resumeTexture)
+					{
+						this.arrowLeftRight.transform.active = true;
+						this.arrowUpDown.transform.active = true;
+						this.scooter.rigidbody.isKinematic = false;
+						UnityEngine.Object.Destroy(this.gameObject);
+					}
+					else
+					{
+						this.arrowLeftRight.transform.active = true;
+						this.arrowUpDown.transform.active = true;
+						this.scooter.rigidbody.isKinematic = false;
+						UnityEngine.Object.Destroy(this.gameObject);
+						// Scene 15 is the last level, so the next level wraps to scene 1.
+						if (Application.loadedLevel != 15)
+						{
+							Application.LoadLevel(Application.loadedLevel + 1);
+						}
+						else
+						{
+							Application.LoadLevel(1);
+						}
+					}
+				}
+				GUITexture component3 = (GUITexture)this.restart.GetComponent(typeof(GUITexture));
+				if (component3.HitTest((Vector3)Input.GetTouch(0).position))
+				{
+					this.arrowLeftRight.transform.active = true;
+					this.arrowUpDown.transform.active = true;
+					this.scooter.rigidbody.isKinematic = false;
+					UnityEngine.Object.Destroy(this.gameObject);
+					// Reloading the current scene index restarts the level.
+					Application.LoadLevel(Application.loadedLevel);
+				}
+			}
+		}
+		else if (Input.GetMouseButtonDown(0))
+		{
+			GUITexture component4 = (GUITexture)this.mainMenu.GetComponent(typeof(GUITexture));
+			if (component4.HitTest(Input.mousePosition))
+			{
+				this.arrowLeftRight.transform.active = true;
+				this.arrowUpDown.transform.active = true;
+				this.scooter.rigidbody.isKinematic = false;
+				UnityEngine.Object.Destroy(this.gameObject);
+				Application.LoadLevel("menu");
+			}
+			GUITexture component5 = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
+			if (component5.HitTest(Input.mousePosition))
+			{
+				if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).texture == this.resumeTexture)
+				{
+					this.arrowLeftRight.transform.active = true;
+					this.arrowUpDown.transform.active = true;
+					this.scooter.rigidbody.isKinematic = false;
+					UnityEngine.Object.Destroy(this.gameObject);
+				}
+				else
+				{
+					this.arrowLeftRight.transform.active = true;
+					this.arrowUpDown.transform.active = true;
+					this.scooter.rigidbody.isKinematic = false;
+					UnityEngine.Object.Destroy(this.gameObject);
+					if (Application.loadedLevel != 15)
+					{
+						Application.LoadLevel(Application.loadedLevel + 1);
+					}
+					else
+					{
+						Application.LoadLevel(1);
+					}
+				}
+			}
+			GUITexture component6 = (GUITexture)this.restart.GetComponent(typeof(GUITexture));
+			if (component6.HitTest(Input.mousePosition))
+			{
+				this.arrowLeftRight.transform.active = true;
+				this.arrowUpDown.transform.active = true;
+				this.scooter.rigidbody.isKinematic = false;
+				UnityEngine.Object.Destroy(this.gameObject);
+				Application.LoadLevel(Application.loadedLevel);
+			}
+		}
+	}
+}
