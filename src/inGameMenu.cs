@@ -55,7 +55,7 @@ public class inGameMenu : MonoBehaviour
 			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 			{
 				GUITexture component = (GUITexture)this.mainMenu.GetComponent(typeof(GUITexture));
-				if (component.HitTest((Vector3)Input.GetTouch(0).position))
+				if (component.HitTest(Input.GetTouch(0).position))
 				{
 					this.arrowLeftRight.transform.active = true;
 					this.arrowUpDown.transform.active = true;
@@ -66,7 +66,7 @@ public class inGameMenu : MonoBehaviour
 					Application.LoadLevel("menu");
 				}
 				GUITexture component2 = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
-				if (component2.HitTest((Vector3)Input.GetTouch(0).position))
+				if (component2.HitTest(Input.GetTouch(0).position))
 				{
 					// The same button acts as resume or next level depending on the texture it
 					// currently shows.
@@ -95,7 +95,7 @@ public class inGameMenu : MonoBehaviour
 					}
 				}
 				GUITexture component3 = (GUITexture)this.restart.GetComponent(typeof(GUITexture));
-				if (component3.HitTest((Vector3)Input.GetTouch(0).position))
+				if (component3.HitTest(Input.GetTouch(0).position))
 				{
 					this.arrowLeftRight.transform.active = true;
 					this.arrowUpDown.transform.active = true;

@@ -113,19 +113,19 @@ public class tapToPlay : MonoBehaviour
 		{
 			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 			{
-				if (this.leftArrow.HitTest((Vector3)Input.GetTouch(0).position) && this.currentMedalIndex > 0)
+				if (this.leftArrow.HitTest(Input.GetTouch(0).position) && this.currentMedalIndex > 0)
 				{
 					this.currentMedalIndex--;
 				}
 				// The index is clamped to 0..14, covering the fifteen medals and levels.
-				if (this.rightArrow.HitTest((Vector3)Input.GetTouch(0).position) && this.currentMedalIndex < 14)
+				if (this.rightArrow.HitTest(Input.GetTouch(0).position) && this.currentMedalIndex < 14)
 				{
 					this.currentMedalIndex++;
 				}
 				GUITexture component = (GUITexture)GameObject.Find("tapHereToPlay").GetComponent(typeof(GUITexture));
 				// The lock state is set earlier in this same frame, so play is refused for a
 				// locked medal.
-				if (component.HitTest((Vector3)Input.GetTouch(0).position) && !this.@lock.enabled)
+				if (component.HitTest(Input.GetTouch(0).position) && !this.@lock.enabled)
 				{
 					// Scene index is the medal index plus one, since scene 0 is the menu.
 					Application.LoadLevel(this.currentMedalIndex + 1);
