@@ -105,9 +105,9 @@ public class tapToPlay : MonoBehaviour
 		else
 		{
 			this.@lock.enabled = true;
-			Color color3 = ((GUITexture)this.medalPlaceGO.GetComponent(typeof(GUITexture))).color;
-			color3.a = 0.25f;
-			((GUITexture)this.medalPlaceGO.GetComponent(typeof(GUITexture))).color = color3;
+			Color color = ((GUITexture)this.medalPlaceGO.GetComponent(typeof(GUITexture))).color;
+			color.a = 0.25f;
+			((GUITexture)this.medalPlaceGO.GetComponent(typeof(GUITexture))).color = color;
 		}
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
