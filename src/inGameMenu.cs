@@ -33,11 +33,10 @@ public class inGameMenu : MonoBehaviour
 		this.scooter = GameObject.Find("Motorcycle");
 		// A kinematic rigidbody ignores physics, so the bike stays still while the menu is up.
 		this.scooter.rigidbody.isKinematic = true;
-		GUITexture component = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
 		// A texture other than resumeTexture means this is the finish menu. The level counter only
 		// advances when it does not already exceed the loaded scene index, so replaying an earlier
 		// level unlocks nothing new.
-		if (component.texture != this.resumeTexture && PlayerPrefs.GetInt("currentLevel") <= Application.loadedLevel)
+		if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).texture != this.resumeTexture && PlayerPrefs.GetInt("currentLevel") <= Application.loadedLevel)
 		{
 			MonoBehaviour.print(PlayerPrefs.GetInt("currentLevel"));
 			// Example: on scene 3 with currentLevel 3, finishing stores 4.
@@ -54,8 +53,7 @@ public class inGameMenu : MonoBehaviour
 		{
 			if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began)
 			{
-				GUITexture component = (GUITexture)this.mainMenu.GetComponent(typeof(GUITexture));
-				if (component.HitTest(Input.GetTouch(0).position))
+				if (((GUITexture)this.mainMenu.GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(0).position))
 				{
 					this.arrowLeftRight.transform.active = true;
 					this.arrowUpDown.transform.active = true;
@@ -65,8 +63,7 @@ public class inGameMenu : MonoBehaviour
 					UnityEngine.Object.Destroy(this.gameObject);
 					Application.LoadLevel("menu");
 				}
-				GUITexture component2 = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
-				if (component2.HitTest(Input.GetTouch(0).position))
+				if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(0).position))
 				{
 					// The same button acts as resume or next level depending on the texture it
 					// currently shows.
@@ -94,8 +91,7 @@ public class inGameMenu : MonoBehaviour
 						}
 					}
 				}
-				GUITexture component3 = (GUITexture)this.restart.GetComponent(typeof(GUITexture));
-				if (component3.HitTest(Input.GetTouch(0).position))
+				if (((GUITexture)this.restart.GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(0).position))
 				{
 					this.arrowLeftRight.transform.active = true;
 					this.arrowUpDown.transform.active = true;
@@ -108,8 +104,7 @@ public class inGameMenu : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(0))
 		{
-			GUITexture component4 = (GUITexture)this.mainMenu.GetComponent(typeof(GUITexture));
-			if (component4.HitTest(Input.mousePosition))
+			if (((GUITexture)this.mainMenu.GetComponent(typeof(GUITexture))).HitTest(Input.mousePosition))
 			{
 				this.arrowLeftRight.transform.active = true;
 				this.arrowUpDown.transform.active = true;
@@ -117,8 +112,7 @@ public class inGameMenu : MonoBehaviour
 				UnityEngine.Object.Destroy(this.gameObject);
 				Application.LoadLevel("menu");
 			}
-			GUITexture component5 = (GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture));
-			if (component5.HitTest(Input.mousePosition))
+			if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).HitTest(Input.mousePosition))
 			{
 				if (((GUITexture)this.resumeOrNextLevel.GetComponent(typeof(GUITexture))).texture == this.resumeTexture)
 				{
@@ -143,8 +137,7 @@ public class inGameMenu : MonoBehaviour
 					}
 				}
 			}
-			GUITexture component6 = (GUITexture)this.restart.GetComponent(typeof(GUITexture));
-			if (component6.HitTest(Input.mousePosition))
+			if (((GUITexture)this.restart.GetComponent(typeof(GUITexture))).HitTest(Input.mousePosition))
 			{
 				this.arrowLeftRight.transform.active = true;
 				this.arrowUpDown.transform.active = true;

@@ -122,10 +122,9 @@ public class tapToPlay : MonoBehaviour
 				{
 					this.currentMedalIndex++;
 				}
-				GUITexture component = (GUITexture)GameObject.Find("tapHereToPlay").GetComponent(typeof(GUITexture));
 				// The lock state is set earlier in this same frame, so play is refused for a
 				// locked medal.
-				if (component.HitTest(Input.GetTouch(0).position) && !this.@lock.enabled)
+				if (((GUITexture)GameObject.Find("tapHereToPlay").GetComponent(typeof(GUITexture))).HitTest(Input.GetTouch(0).position) && !this.@lock.enabled)
 				{
 					// Scene index is the medal index plus one, since scene 0 is the menu.
 					Application.LoadLevel(this.currentMedalIndex + 1);
@@ -144,8 +143,7 @@ public class tapToPlay : MonoBehaviour
 				{
 					this.currentMedalIndex++;
 				}
-				GUITexture component2 = (GUITexture)GameObject.Find("tapHereToPlay").GetComponent(typeof(GUITexture));
-				if (component2.HitTest(Input.mousePosition) && !this.@lock.enabled)
+				if (((GUITexture)GameObject.Find("tapHereToPlay").GetComponent(typeof(GUITexture))).HitTest(Input.mousePosition) && !this.@lock.enabled)
 				{
 					Application.LoadLevel(this.currentMedalIndex + 1);
 				}
